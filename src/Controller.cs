@@ -90,10 +90,10 @@ namespace RudderPedals
 			Bitmap b = base.GetImage1(skinID);
 
 			//BUG 52943 - Intermitent failure to find plugin resource
-			string f = Controller.Namespace + "." + Controller.defaultSkinID;
+			string rsrcNamespace = Controller.Namespace + "." + Controller.defaultSkinID;
 			// The default skin's picture is always used, whatever skinID asks for; if it is
 			// missing, the base image is kept.
-			Stream resStream = GeneralHelpers.OpenAssemblyStream(f + ".pf_rudder_pedals.png",
+			Stream resStream = GeneralHelpers.OpenAssemblyStream(rsrcNamespace + ".pf_rudder_pedals.png",
 				Assembly.GetExecutingAssembly());
 			if (resStream != null) // this check is necessary because resource is not skinned
 			{
