@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Drawing;
-using RudderPedals;
 using Xunit;
 using Zalvazo.Helpers;
 using Zalvazo.Interfaces;
